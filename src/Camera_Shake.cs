@@ -1,0 +1,30 @@
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class Camera_Shake : MonoBehaviour
+{
+	public Camera_Shake() {}
+	
+	#region Methods
+
+	public virtual void Update()
+	{
+		if ((Player.turbo == true))
+		{
+			// Sets an absolute height, not an offset from the current one.
+			float num = UnityEngine.Random.Range(4.5f,4.6f);
+			// Vector3 is a struct, so edit a copy and assign it back.
+			Vector3 vector = transform.position;
+			vector.y = num;
+			transform.position = vector;
+		}
+	}
+	
+	public virtual void Main()
+	{
+	}
+	
+	#endregion
+}
