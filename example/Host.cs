@@ -11,7 +11,7 @@ using Object = UnityEngine.Object;
 /// </summary>
 public static class Host
 {
-	public const float Frame = 0.02f;
+	public const double Frame = 0.02;
 
 	/// <summary>Keeps the prefs in this file (null: in memory only) and builds the boot scene.</summary>
 	public static void Start (string prefs)

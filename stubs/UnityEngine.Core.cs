@@ -241,11 +241,11 @@ namespace UnityEngine
 
 		/// <summary>One frame: Start where due, Update, the coroutines that are due, then the end of the
 		/// frame's removals and level load.</summary>
-		public static void Step (float seconds)
+		public static void Step (double seconds)
 		{
 			frame++;
-			Time.deltaTime = seconds * Time.timeScale;
-			time += Time.deltaTime;
+			Time.deltaTime = (float)(seconds * Time.timeScale);
+			time += seconds * Time.timeScale;
 			foreach (MonoBehaviour script in Scripts().Where(script => !script.started))
 			{
 				script.started = true;
@@ -254,7 +254,7 @@ namespace UnityEngine
 			foreach (MonoBehaviour script in Scripts().Where(script => script.started)) Call(script, "Update");
 			foreach (Routine routine in routines.ToList())
 			{
-				if (routines.Contains(routine) && routine.frame < frame && time >= routine.resumeAt - 1e-9) Advance(routine);
+				if (routines.Contains(routine) && routine.frame < frame && time >= routine.resumeAt - 1e-5) Advance(routine);
 			}
 			foreach (GameObject obj in doomed) Remove(obj);
 			doomed.Clear();

@@ -35,3 +35,29 @@ public class ShopTests
 		Assert.Equal(0.3f, Controller.player_object_01_braking, 4);
 	}
 }
+
+public class TopBarTests
+{
+	[Fact]
+	public void Shop_and_DailyBonus_open_their_screens ()
+	{
+		Game.Start("wait 4.1", "send Canvas_TopBar Shop", "send Canvas_TopBar DailyBonus");
+		Assert.NotNull(GameObject.Find("Canvas_Shop(Clone)"));
+		Assert.NotNull(GameObject.Find("Canvas_DailyBonus(Clone)"));
+	}
+
+	[Fact]
+	public void Open_Shop_opens_one_shop_under_the_controller_after_0_4_s_and_never_two ()
+	{
+		Game.Start("send Shop_Controller Open_Shop", "wait 0.36");
+		Shop_Controller controller = Game.Get<Shop_Controller>("Shop_Controller");
+		Assert.Null(GameObject.Find("menu_shop"));
+		Game.Run("wait 0.06");
+		Assert.Same(controller.transform, GameObject.Find("menu_shop").transform.parent);
+		Assert.False(controller.can_open);
+		Game.Run("wait 0.4");
+		Assert.True(controller.can_open);
+		Game.Run("send Shop_Controller Open_Shop", "wait 0.5");
+		Assert.Single(Engine.live, obj => obj.name == "menu_shop");
+	}
+}
