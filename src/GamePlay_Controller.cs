@@ -12,7 +12,7 @@ public class GamePlay_Controller : MonoBehaviour
 		// Banner_Hide method.
 		GameObject.Find("HeyZap").SendMessage("Banner_Hide", SendMessageOptions.DontRequireReceiver);
 		   
-		// Unpauses and resets the per-race counters each time this scene starts.
+		// Unpauses, resets the per-race counters and lets play begin each time this scene starts.
 		Controller.paused = false;
 		   
 		//GAME SETTINGS
@@ -21,6 +21,9 @@ public class GamePlay_Controller : MonoBehaviour
 		      Controller.score = 0;
 		      HighSpeed_Controller.highspeed = 0;
 		      WrongWay_Controller.wrongway = 0;
+		      Times_Controller.times = 1;
+		      Position_Controller.position = 10;
+		      Controller.can_play = true;
 		      
 		yield return new WaitForSeconds(1);
 		
