@@ -258,7 +258,7 @@ namespace UnityEngine
 			}
 			foreach (GameObject obj in doomed) Remove(obj);
 			doomed.Clear();
-			Input.Reset();
+			Input.EndFrame();
 			if (levelToLoad == null) return;
 			string level = levelToLoad;
 			levelToLoad = null;
@@ -274,6 +274,7 @@ namespace UnityEngine
 		{
 			obj.destroyed = true;
 			objects.Remove(obj);
+			obj.transform.parent?.children.Remove(obj.transform);
 			foreach (Transform child in obj.transform.children.ToList()) Remove(child.gameObject);
 			routines.RemoveAll(routine => routine.owner.gameObject == obj);
 		}

@@ -37,9 +37,13 @@ namespace UnityEngine
 		/// <summary>The start's: the axis keeps this value until set again.</summary>
 		public static void SetAxis (string axisName, float value) => axes[axisName] = value;
 
+		internal static void EndFrame () => down.Clear();
+
 		internal static void Reset ()
 		{
 			down.Clear();
+			axes.Clear();
+			acceleration = new Vector3();
 		}
 	}
 

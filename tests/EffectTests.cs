@@ -26,8 +26,7 @@ public class EffectTests
 	public void Neon_removes_4_signs_in_9_and_blinks_the_rest ()
 	{
 		Game.Start("wait 4.1", "load GamePlay");
-		GameObject neon = GameObject.Find("Neon");
-		for (int i = 1; i < 900; i++) Object.Instantiate(neon);
+		for (int i = 1; i < 900; i++) new GameObject("Neon", typeof(Neon), typeof(Renderer));
 		Game.Run("wait 0.02");
 		GameObject[] signs = Engine.live.Where(obj => obj.GetComponent<Neon>()).ToArray();
 		Assert.InRange(signs.Length, 420, 580);
