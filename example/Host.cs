@@ -46,11 +46,11 @@ public static class Host
 				Input.SetAxis("Mouse X", Number(word[1]));
 				return;
 			case "set":
-				FieldInfo field = Field(word[1]);
-				field.SetValue(null, Convert.ChangeType(word[2], field.FieldType, CultureInfo.InvariantCulture));
+				FieldInfo field = Field(word[1], out object owner);
+				field.SetValue(owner, Convert.ChangeType(word[2], field.FieldType, CultureInfo.InvariantCulture));
 				return;
 			case "get":
-				Console.WriteLine(word[1] + " " + Convert.ToString(Field(word[1]).GetValue(null), CultureInfo.InvariantCulture));
+				Console.WriteLine(word[1] + " " + Convert.ToString(Field(word[1], out owner).GetValue(owner), CultureInfo.InvariantCulture));
 				return;
 			case "load":
 				Application.LoadLevel(word[1]);
@@ -77,10 +77,15 @@ public static class Host
 
 	static float Number (string text) => float.Parse(text, CultureInfo.InvariantCulture);
 
-	static FieldInfo Field (string name)
+	/// <summary>A static field, or an instance field with the owner: the first live script of that class.</summary>
+	static FieldInfo Field (string name, out object owner)
 	{
 		string[] part = name.Split('.');
-		FieldInfo field = typeof(Controller).Assembly.GetType(part[0])?.GetField(part[part.Length - 1], BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
-		return field ?? throw new ArgumentException("no static field " + name);
+		Type type = typeof(Controller).Assembly.GetType(part[0]);
+		FieldInfo field = type?.GetField(part[part.Length - 1], BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance);
+		if (field == null) throw new ArgumentException("no field " + name);
+		owner = field.IsStatic ? null : Engine.live.Select(obj => obj.GetComponent(type)).FirstOrDefault(script => script);
+		if (!field.IsStatic && owner == null) throw new ArgumentException("no live " + part[0]);
+		return field;
 	}
 }

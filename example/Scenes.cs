@@ -90,9 +90,11 @@ public static class Scenes
 	/// <summary>The chosen bike with its camera: behind the main menu, or the player of a race.</summary>
 	static void Rider (bool mainmenu)
 	{
-		new GameObject("MainCamera", typeof(Camera_Shake)).transform.position = new Vector3(0, 5, -10);
 		GameObject rider = new GameObject("Player", typeof(Player), typeof(AudioSource));
 		rider.transform.position = new Vector3(0, -0.57f, 0);
+		GameObject camera = new GameObject("MainCamera", typeof(Camera_Shake));
+		camera.transform.parent = rider.transform;
+		camera.transform.position = new Vector3(0, 5, -10);
 		Player player = rider.GetComponent<Player>();
 		player.mainmenu = mainmenu;
 		player.player_object_prefab = new GameObject[7];

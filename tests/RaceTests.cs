@@ -44,8 +44,7 @@ public class RaceTests
 		Game.Run("tilt 0", "set Controller.controls 1", "set Player.turning_left true", "wait 0.5");
 		Assert.Equal(Player.limit_right - 17.5f, Game.Position("Player").x, 1);
 		Game.Run("set Player.turning_left false");
-		Game.Get<Player>("Player").editor = true;
-		Game.Run("mouse -1", "wait 1");
+		Game.Run("set Player.editor true", "mouse -1", "wait 1");
 		Assert.Equal(Player.limit_left, Game.Position("Player").x);
 	}
 
@@ -78,7 +77,9 @@ public class RaceTests
 	[Fact]
 	public void A_crash_stops_the_bike_the_camera_coasts_and_the_continue_screen_comes_after_1_s ()
 	{
-		Game.Race("wait 1", "send Player Crash", "wait 0.5");
+		Game.Race("wait 1");
+		Assert.Equal(Game.Position("Player").z - 10, Game.Position("MainCamera").z, 1);
+		Game.Run("send Player Crash", "wait 0.5");
 		float z = Game.Position("Player").z;
 		float camera = Game.Position("MainCamera").z;
 		Assert.False(Controller.can_play);
@@ -87,7 +88,8 @@ public class RaceTests
 		Assert.Null(GameObject.Find("Canvas_Continue_Crashed(Clone)"));
 		Game.Run("wait 0.5");
 		Assert.Equal(z, Game.Position("Player").z);
-		Assert.True(Game.Position("MainCamera").z > camera);
+		float coasted = Game.Position("MainCamera").z;
+		Assert.True(coasted > camera && coasted > z);
 		Assert.NotNull(GameObject.Find("Canvas_Continue_Crashed(Clone)"));
 	}
 
