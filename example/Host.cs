@@ -84,8 +84,8 @@ public static class Host
 		Type type = typeof(Controller).Assembly.GetType(part[0]);
 		FieldInfo field = type?.GetField(part[part.Length - 1], BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance);
 		if (field == null) throw new ArgumentException("no field " + name);
-		owner = field.IsStatic ? null : Engine.live.Select(obj => obj.GetComponent(type)).FirstOrDefault(script => script);
-		if (!field.IsStatic && owner == null) throw new ArgumentException("no live " + part[0]);
+		owner = field.IsStatic ? null : Engine.live.Select(obj => obj.GetComponent(type)).FirstOrDefault(script => script)
+			?? throw new ArgumentException("no live " + part[0]);
 		return field;
 	}
 }

@@ -43,8 +43,7 @@ public class RaceTests
 		Assert.Equal(Player.limit_right, Game.Position("Player").x);
 		Game.Run("tilt 0", "set Controller.controls 1", "set Player.turning_left true", "wait 0.5");
 		Assert.Equal(Player.limit_right - 17.5f, Game.Position("Player").x, 1);
-		Game.Run("set Player.turning_left false");
-		Game.Run("set Player.editor true", "mouse -1", "wait 1");
+		Game.Run("set Player.turning_left false", "set Player.editor true", "mouse -1", "wait 1");
 		Assert.Equal(Player.limit_left, Game.Position("Player").x);
 	}
 
