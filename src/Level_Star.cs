@@ -113,9 +113,8 @@ public class Level_Star : MonoBehaviour {
 	public void Update () {
 
 
-		// Turns 1 degree per frame, so the spin speed depends on frame rate; speed is not used
-		// here.
-		transform.GetComponent<RectTransform> ().Rotate (new Vector3 (0f, 0f, -1f));
+		// Turns speed degrees per second, whatever the frame rate.
+		transform.GetComponent<RectTransform> ().Rotate (new Vector3 (0f, 0f, -speed * Time.deltaTime));
 		transform.GetComponent<RectTransform> ().localPosition = new Vector3 (target.GetComponent<RectTransform>().localPosition.x, transform.GetComponent<RectTransform> ().localPosition.y, transform.GetComponent<RectTransform> ().localPosition.z);
 		transform.GetComponent<RectTransform> ().localPosition = new Vector3 (transform.GetComponent<RectTransform> ().localPosition.x, target.GetComponent<RectTransform>().localPosition.y, transform.GetComponent<RectTransform> ().localPosition.z);
 	}

@@ -138,7 +138,12 @@ public class Player : MonoBehaviour
 		}
 		if (mainmenu == true)
 		{
+			// Values left by an earlier race go back to those of a first start, so the bike rides
+			// the same on every visit.
+			crashed = false;
 			speed = 40f;
+			speed_actual = 40f;
+			speed_turbo = 140f;
 			main_camera = GameObject.Find("MainCamera");
 		}
 	}
