@@ -100,7 +100,7 @@ public class Player : MonoBehaviour
 	{
 		// The index must be in range of player_object_prefab. The model is parented and named
 		// "player_object" so Start's GameObject.Find locates it.
-		player_object = (GameObject)Instantiate(player_object_prefab[Controller.player_object]);
+		player_object = Instantiate(player_object_prefab[Controller.player_object]);
 		Vector3 position = player_object.transform.position;
 		position.x = transform.position.x;
 		player_object.transform.position = position;
@@ -230,9 +230,9 @@ public class Player : MonoBehaviour
 			{
 				// Engine pitch rises to 1.8 under turbo and eases back to 1 otherwise, at 2 per
 				// second.
-				if (((AudioSource)GetComponent(typeof(AudioSource))).pitch < 1.8f) ((AudioSource)GetComponent(typeof(AudioSource))).pitch = ((AudioSource)GetComponent(typeof(AudioSource))).pitch + ((2) * Time.deltaTime);
+				if (GetComponent<AudioSource>().pitch < 1.8f) GetComponent<AudioSource>().pitch = GetComponent<AudioSource>().pitch + ((2) * Time.deltaTime);
 			}
-			else if (((AudioSource)GetComponent(typeof(AudioSource))).pitch > 1f) ((AudioSource)GetComponent(typeof(AudioSource))).pitch = ((AudioSource)GetComponent(typeof(AudioSource))).pitch - ((2) * Time.deltaTime);
+			else if (GetComponent<AudioSource>().pitch > 1f) GetComponent<AudioSource>().pitch = GetComponent<AudioSource>().pitch - ((2) * Time.deltaTime);
 			if (!editor)
 			{
 				if (Controller.controls == 0)
@@ -362,7 +362,7 @@ public class Player : MonoBehaviour
 		if (Controller.can_play == true)
 		{
 			Controller.score = Controller.score + (100);
-			GameObject surpass_clone = (GameObject)Instantiate(effect_surpass);
+			GameObject surpass_clone = Instantiate(effect_surpass);
 			Vector3 position = surpass_clone.transform.position;
 			position.x = transform.position.x + 1;
 			position.y = transform.position.y + 3.6f;
@@ -379,7 +379,7 @@ public class Player : MonoBehaviour
 	{
 		if (Controller.can_play == true)
 		{
-			GameObject surpass_clone = (GameObject)Instantiate(effect_timeadd);
+			GameObject surpass_clone = Instantiate(effect_timeadd);
 			Vector3 position = surpass_clone.transform.position;
 			position.x = transform.position.x + 1;
 			position.y = transform.position.y + 3.6f;
@@ -396,7 +396,7 @@ public class Player : MonoBehaviour
 			// Scaled by the multiplier, so with times at 3 this adds 30.
 			Controller.score = Controller.score + (10 * Times_Controller.times);
 			GetComponent<AudioSource>().PlayOneShot(audio_score);
-			GameObject surpass_clone = (GameObject)Instantiate(effect_star);
+			GameObject surpass_clone = Instantiate(effect_star);
 			Vector3 position = surpass_clone.transform.position;
 			position.x = transform.position.x;
 			position.y = transform.position.y;
@@ -413,7 +413,7 @@ public class Player : MonoBehaviour
 			// With times at 3 this adds 150.
 			Controller.score = Controller.score + (50 * Times_Controller.times);
 			GetComponent<AudioSource>().PlayOneShot(audio_score_G);
-			GameObject surpass_clone = (GameObject)Instantiate(effect_star);
+			GameObject surpass_clone = Instantiate(effect_star);
 			Vector3 position = surpass_clone.transform.position;
 			position.x = transform.position.x;
 			position.y = transform.position.y;
@@ -430,7 +430,7 @@ public class Player : MonoBehaviour
 			// The multiplier caps at 99. Sound and effect still play at the cap.
 			if (Times_Controller.times < 99) Times_Controller.times++;
 			GetComponent<AudioSource>().PlayOneShot(audio_times);
-			GameObject surpass_clone = (GameObject)Instantiate(effect_star);
+			GameObject surpass_clone = Instantiate(effect_star);
 			Vector3 position = surpass_clone.transform.position;
 			position.x = transform.position.x;
 			position.y = transform.position.y;
@@ -453,7 +453,7 @@ public class Player : MonoBehaviour
 			Controller.can_play = false;
 			crashed = true;
 			GetComponent<AudioSource>().Stop();
-			GameObject effect_crash_clone = (GameObject)Instantiate(effect_crash);
+			GameObject effect_crash_clone = Instantiate(effect_crash);
 			effect_crash_clone.transform.position = transform.position;
 			transform.rotation = Quaternion.Euler(new Vector3(0, 0, 0));
 			yield return new WaitForSeconds(1);

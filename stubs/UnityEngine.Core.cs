@@ -103,8 +103,6 @@ namespace UnityEngine
 
 		public T GetComponent<T> () where T : Component => gameObject.GetComponent<T>();
 
-		public Component GetComponent (Type type) => gameObject.GetComponent(type);
-
 		internal Component Copy () => (Component)MemberwiseClone();
 	}
 
