@@ -379,13 +379,13 @@ public class Player : MonoBehaviour
 	{
 		if (Controller.can_play == true)
 		{
-			GameObject surpass_clone = Instantiate(effect_timeadd);
-			Vector3 position = surpass_clone.transform.position;
+			GameObject timeadd_clone = Instantiate(effect_timeadd);
+			Vector3 position = timeadd_clone.transform.position;
 			position.x = transform.position.x + 1;
 			position.y = transform.position.y + 3.6f;
 			position.z = transform.position.z;
-			surpass_clone.transform.position = position;
-			surpass_clone.transform.parent = main_camera.transform;
+			timeadd_clone.transform.position = position;
+			timeadd_clone.transform.parent = main_camera.transform;
 		}
 	}
 
@@ -396,13 +396,13 @@ public class Player : MonoBehaviour
 			// Scaled by the multiplier, so with times at 3 this adds 30.
 			Controller.score = Controller.score + (10 * Times_Controller.times);
 			GetComponent<AudioSource>().PlayOneShot(audio_score);
-			GameObject surpass_clone = Instantiate(effect_star);
-			Vector3 position = surpass_clone.transform.position;
+			GameObject star_clone = Instantiate(effect_star);
+			Vector3 position = star_clone.transform.position;
 			position.x = transform.position.x;
 			position.y = transform.position.y;
 			position.z = transform.position.z + 6;
-			surpass_clone.transform.position = position;
-			surpass_clone.transform.parent = transform;
+			star_clone.transform.position = position;
+			star_clone.transform.parent = transform;
 		}
 	}
 
@@ -413,13 +413,13 @@ public class Player : MonoBehaviour
 			// With times at 3 this adds 150.
 			Controller.score = Controller.score + (50 * Times_Controller.times);
 			GetComponent<AudioSource>().PlayOneShot(audio_score_G);
-			GameObject surpass_clone = Instantiate(effect_star);
-			Vector3 position = surpass_clone.transform.position;
+			GameObject star_clone = Instantiate(effect_star);
+			Vector3 position = star_clone.transform.position;
 			position.x = transform.position.x;
 			position.y = transform.position.y;
 			position.z = transform.position.z + 6;
-			surpass_clone.transform.position = position;
-			surpass_clone.transform.parent = transform;
+			star_clone.transform.position = position;
+			star_clone.transform.parent = transform;
 		}
 	}
 
@@ -430,13 +430,13 @@ public class Player : MonoBehaviour
 			// The multiplier caps at 99. Sound and effect still play at the cap.
 			if (Times_Controller.times < 99) Times_Controller.times++;
 			GetComponent<AudioSource>().PlayOneShot(audio_times);
-			GameObject surpass_clone = Instantiate(effect_star);
-			Vector3 position = surpass_clone.transform.position;
+			GameObject star_clone = Instantiate(effect_star);
+			Vector3 position = star_clone.transform.position;
 			position.x = transform.position.x;
 			position.y = transform.position.y;
 			position.z = transform.position.z + 2;
-			surpass_clone.transform.position = position;
-			surpass_clone.transform.parent = transform;
+			star_clone.transform.position = position;
+			star_clone.transform.parent = transform;
 		}
 	}
 
