@@ -11,14 +11,13 @@ public class Camera_Shake : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if ((Player.turbo == true))
+		if (Player.turbo == true)
 		{
-			// Sets an absolute height, not an offset from the current one.
-			float num = UnityEngine.Random.Range(4.5f,4.6f);
 			// Vector3 is a struct, so edit a copy and assign it back.
-			Vector3 vector = transform.position;
-			vector.y = num;
-			transform.position = vector;
+			Vector3 position = transform.position;
+			// Sets an absolute height, not an offset from the current one.
+			position.y = UnityEngine.Random.Range(4.5f,4.6f);
+			transform.position = position;
 		}
 	}
 	
