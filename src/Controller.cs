@@ -248,8 +248,8 @@ public class Controller : MonoBehaviour
 		// Keeps this object, and its AudioSource music, alive through the scene change below.
 		DontDestroyOnLoad(transform.gameObject);
 		
-		// -1 is SleepTimeout.NeverSleep, so the screen never dims during play.
-		Screen.sleepTimeout = -1;
+		// The screen never dims during play.
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		
 		GetInt();
 		

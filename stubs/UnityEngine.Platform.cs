@@ -73,6 +73,11 @@ namespace UnityEngine
 		}
 	}
 
+	public static class SleepTimeout
+	{
+		public const int NeverSleep = -1;
+	}
+
 	/// <summary>A key never set reads 0. Kept in memory, and in a file once the start opens one.</summary>
 	public static class PlayerPrefs
 	{
